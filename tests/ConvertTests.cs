@@ -13,7 +13,7 @@ namespace LotusNotesToICS
         static string Convert(string database, bool ignoreEmpty, int files, bool cut)
         {
             Program.arrLN = new ArrayList { database };
-            Program.outputLocation = Path.GetTempFileName() + "d";
+            Program.outputLocation = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Program.isIgnoreEmpty = ignoreEmpty;
             bool trialCut;
             Assert.Equal(files, MergeForm.ConvertCalendars(out trialCut));
